@@ -373,6 +373,7 @@ namespace LightSwitchApplication
                 }
                 private static void _NewReport_InvokeMethod(SimpleExpenseReport.DetailsClass d, ReadOnlyCollection<object> args)
                 {
+                    d.Screen.Application.ShowExpenseReportDetail(-1);
                 }
 
                 [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification="Generated code")]

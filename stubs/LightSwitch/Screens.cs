@@ -276,24 +276,18 @@ namespace Microsoft.LightSwitch.Details.Framework.Client
         where S : ScreenObject<S, D> where D : ScreenDetails<S, D>
         where P : DetailsSet<D>, new() where C : DetailsSet<D>, new() where M : DetailsSet<D>, new()
     {
-        private P properties;
-        private C commands;
-        private M methods;
-
-        public P Properties
+        protected ScreenDetails()
         {
-            get { return properties ??= new P { Details = (D)(object)this }; }
+            Properties = new P { Details = (D)(object)this };
+            Commands = new C { Details = (D)(object)this };
+            Methods = new M { Details = (D)(object)this };
         }
 
-        public C Commands
-        {
-            get { return commands ??= new C { Details = (D)(object)this }; }
-        }
+        public P Properties { get; }
 
-        public M Methods
-        {
-            get { return methods ??= new M { Details = (D)(object)this }; }
-        }
+        public C Commands { get; }
+
+        public M Methods { get; }
     }
 
     public abstract class ScreenPropertySet<S, D> : DetailsSet<D>

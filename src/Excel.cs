@@ -173,7 +173,7 @@ namespace LightSwitchApplication
                                 in ExpenseReport.ReportDetails
                             select ReportDetails;
 
-                foreach (ReportDetail data in query)
+                foreach (ReportDetail data in query.ToList())
                 {
                     data.Delete();
                 }

@@ -104,7 +104,7 @@ namespace Microsoft.LightSwitch.Framework
         }
     }
 
-    // The entities that refer to a parent; enumerating it reads a copy, so its items can be deleted meanwhile.
+    // The entities that refer to a parent; as the host's live collection, it may not change while it is enumerated.
     public sealed class EntityCollection<T> : IEnumerable<T>, ILoadableProperty where T : EntityObject
     {
         private readonly EntitySet<T> loader;
@@ -126,7 +126,15 @@ namespace Microsoft.LightSwitch.Framework
 
         public IEnumerator<T> GetEnumerator()
         {
-            return loader.Execute().GetEnumerator();
+            List<T> items = loader.Execute().ToList();
+            foreach (T item in items)
+            {
+                yield return item;
+                if (!loader.Execute().SequenceEqual(items))
+                {
+                    throw new InvalidOperationException("Collection was modified; enumeration operation may not execute.");
+                }
+            }
         }
 
         IEnumerator IEnumerable.GetEnumerator()

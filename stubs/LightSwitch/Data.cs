@@ -126,7 +126,7 @@ namespace Microsoft.LightSwitch.Framework
 
         public IEnumerator<T> GetEnumerator()
         {
-            List<T> items = loader.Execute().ToList();
+            IEnumerable<T> items = loader.Execute();
             foreach (T item in items)
             {
                 yield return item;

@@ -121,10 +121,10 @@ namespace LightSwitchApplication
             int total = 0;
             string rptname = "";
             DateTime rptUpDate = new DateTime();
-            string headerName = Convert.ToString((_flex as C1FlexGrid)[0, 0]);
+            string headerName = Convert.ToString(_flex[0, 0]);
             rptname = headerName.Replace("Report Name: ", "");
 
-            string headerDate = Convert.ToString((_flex as C1FlexGrid)[1, 0]);
+            string headerDate = Convert.ToString(_flex[1, 0]);
             headerDate = headerDate.Replace("Report Date: ", "");
 
             DateTime.TryParse(headerDate, out rptUpDate);
@@ -132,9 +132,9 @@ namespace LightSwitchApplication
             // Data rows are read from row 4 down to the first row whose Description column reads
             // "Total". That row marks the end of the data, so the text must stay the same as in
             // the sheets built by NewReport_Execute and LoadExpenseReport.
-            for (int i = 4; i < (_flex as C1FlexGrid).Rows.Count; i++)
+            for (int i = 4; i < _flex.Rows.Count; i++)
             {
-                if (Convert.ToString((_flex as C1FlexGrid)[i, 2]) == "Total")
+                if (Convert.ToString(_flex[i, 2]) == "Total")
                 {
                     total = i;
                     break;
@@ -183,14 +183,14 @@ namespace LightSwitchApplication
             {
                 DateTime expensedate = new DateTime();
                 decimal expenseamount = 0.00M;
-                string strExpDate = Convert.ToString((_flex as C1FlexGrid)[i, 1]);
-                string strAmount = Convert.ToString((_flex as C1FlexGrid)[i, 3]);
+                string strExpDate = Convert.ToString(_flex[i, 1]);
+                string strAmount = Convert.ToString(_flex[i, 3]);
                 // If TryParse fails, the date stays at DateTime.MinValue and the amount stays at
                 // zero. The check below then drops that row, just like a blank row.
                 DateTime.TryParse(strExpDate, out expensedate);
                 decimal.TryParse(strAmount, out expenseamount);
 
-                string strdesc = Convert.ToString((_flex as C1FlexGrid)[i, 2]);
+                string strdesc = Convert.ToString(_flex[i, 2]);
                 // Only rows with a description, a date after 1900 and a positive amount become
                 // details. Spacer rows and bad rows are skipped without any message.
                 if (strdesc != "" && expensedate > new DateTime(1900, 1, 1) && expenseamount > 0)

@@ -61,10 +61,10 @@ namespace LightSwitchApplication
             C1XLBook book = new C1XLBook();
             XLSheet sheet = book.Sheets[0];
 
-            sheet.Columns[0].Width = 3000; //3000
-            sheet.Columns[1].Width = 1000; //1000
-            sheet.Columns[2].Width = 2000; //2000
-            sheet.Columns[3].Width = 1000; //1000
+            sheet.Columns[0].Width = 3000;
+            sheet.Columns[1].Width = 1000;
+            sheet.Columns[2].Width = 2000;
+            sheet.Columns[3].Width = 1000;
 
             // Import_Execute reads these two cells back by removing their prefixes, so the text
             // must stay as "Report Name: " and "Report Date: ".
@@ -226,10 +226,10 @@ namespace LightSwitchApplication
             C1XLBook book = new C1XLBook();
             XLSheet sheet = book.Sheets[0];
 
-            sheet.Columns[0].Width = 3000; //3000
-            sheet.Columns[1].Width = 1000; //1000
-            sheet.Columns[2].Width = 2000; //2000
-            sheet.Columns[3].Width = 1000; //1000
+            sheet.Columns[0].Width = 3000;
+            sheet.Columns[1].Width = 1000;
+            sheet.Columns[2].Width = 2000;
+            sheet.Columns[3].Width = 1000;
 
             sheet[0, 0].Value = string.Format("Report Name: {0}", this.ExpenseReport.ReportName);
             sheet[1, 0].Value = string.Format("Report Date: {0}", this.ExpenseReport.ReportDate.ToShortDateString());

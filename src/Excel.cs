@@ -118,7 +118,7 @@ namespace LightSwitchApplication
 
         partial void Import_Execute()
         {
-            int total = 0;
+            int totalRow = 0;
             string rptname = "";
             DateTime rptUpDate = new DateTime();
             string headerName = Convert.ToString(_flex[0, 0]);
@@ -136,13 +136,13 @@ namespace LightSwitchApplication
             {
                 if (Convert.ToString(_flex[i, 2]) == "Total")
                 {
-                    total = i;
+                    totalRow = i;
                     break;
                 }
             }
-            // A total of 0 means no "Total" row was found. A name or date that fails to parse also
+            // A totalRow of 0 means no "Total" row was found. A name or date that fails to parse also
             // ends the import before anything is changed or saved.
-            if (rptname == "" || rptUpDate < new DateTime(1900, 1, 1) || total == 0)
+            if (rptname == "" || rptUpDate < new DateTime(1900, 1, 1) || totalRow == 0)
             {
                 // The message box is a UI call too, so it is sent to the main dispatcher.
                 Dispatchers.Main.BeginInvoke(() =>
@@ -179,7 +179,7 @@ namespace LightSwitchApplication
                 }
             }
 
-            for (int i = 4; i < total; i++)
+            for (int i = 4; i < totalRow; i++)
             {
                 DateTime expensedate = new DateTime();
                 decimal expenseamount = 0.00M;

@@ -120,14 +120,14 @@ namespace LightSwitchApplication
         {
             int totalRow = 0;
             string rptname = "";
-            DateTime rptUpDate = new DateTime();
+            DateTime rptDate = new DateTime();
             string headerName = Convert.ToString(_flex[0, 0]);
             rptname = headerName.Replace("Report Name: ", "");
 
             string headerDate = Convert.ToString(_flex[1, 0]);
             headerDate = headerDate.Replace("Report Date: ", "");
 
-            DateTime.TryParse(headerDate, out rptUpDate);
+            DateTime.TryParse(headerDate, out rptDate);
 
             // Data rows are read from row 4 down to the first row whose Description column reads
             // "Total". That row marks the end of the data, so the text must stay the same as in
@@ -142,7 +142,7 @@ namespace LightSwitchApplication
             }
             // A totalRow of 0 means no "Total" row was found. A name or date that fails to parse also
             // ends the import before anything is changed or saved.
-            if (rptname == "" || rptUpDate < new DateTime(1900, 1, 1) || totalRow == 0)
+            if (rptname == "" || rptDate < new DateTime(1900, 1, 1) || totalRow == 0)
             {
                 // The message box is a UI call too, so it is sent to the main dispatcher.
                 Dispatchers.Main.BeginInvoke(() =>
@@ -157,12 +157,12 @@ namespace LightSwitchApplication
             // second report.
             this.ExpenseReport = this.DataWorkspace.ApplicationData.ExpenseReports.GetQuery().Execute().Where(ExpenseReport => ExpenseReport.UserName == this.Application.User.Name)
                 .Where(ExpenseReport => ExpenseReport.ReportName == rptname)
-                .Where(ExpenseReport => ExpenseReport.ReportDate == rptUpDate).FirstOrDefault();
+                .Where(ExpenseReport => ExpenseReport.ReportDate == rptDate).FirstOrDefault();
 
             if (ExpenseReport == null)
             {
                 this.ExpenseReport = new ExpenseReport();
-                ExpenseReport.ReportDate = rptUpDate;
+                ExpenseReport.ReportDate = rptDate;
                 ExpenseReport.ReportName = rptname;
             }
             else

@@ -66,8 +66,8 @@ namespace LightSwitchApplication
         {
             c1FlexGridProxy.ControlAvailable -= new EventHandler<ControlAvailableEventArgs>(c1FlexGridProxy_ControlAvailable);
 
-            var SL = e.Control as System.Windows.Controls.UserControl;
-            c1FG = SL.FindName("c1FlexGrid1") as C1.Silverlight.FlexGrid.C1FlexGrid;
+            var uc = e.Control as System.Windows.Controls.UserControl;
+            c1FG = uc.FindName("c1FlexGrid1") as C1.Silverlight.FlexGrid.C1FlexGrid;
             // Makes Tab move to the next cell across the row, instead of the default key action.
             c1FG.KeyActionTab = C1.Silverlight.FlexGrid.KeyAction.MoveAcross;
            
